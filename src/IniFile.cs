@@ -29,17 +29,21 @@ public class IniFile
                 bool isInSection = false;
                 while ((line = reader.ReadLine()) != null)
                 {
-                    // A line matches the key when it contains the key text anywhere. The first
-                    // such line after the section header is used.
+                    // A line matches the key when its text before the first '=' is the key. The
+                    // first such line in the section is used; the next header ends the section.
                     if (line.Trim().StartsWith("[" + section + "]"))
                     {
                         isInSection = true;
                     }
-                    else if (isInSection && line.Contains(key))
+                    else if (isInSection && line.Trim().StartsWith("["))
                     {
-                        // The value is the text between the first and second '='. When nothing
-                        // matches, the default is returned.
-                        result = line.Split('=')[1].Trim();
+                        break;
+                    }
+                    else if (isInSection && line.Split('=')[0].Trim() == key)
+                    {
+                        // The value is all the text after the first '='. When nothing matches, the
+                        // default is returned.
+                        result = line.Split(new[] { '=' }, 2)[1].Trim();
                         break;
                     }
                 }
@@ -58,6 +62,7 @@ public class IniFile
             var lines = File.ReadAllLines(filePath);
             bool isInSection = false;
             bool keyFound = false;
+            int sectionEnd = lines.Length;
 
             for (int i = 0; i < lines.Length; i++)
             {
@@ -65,7 +70,12 @@ public class IniFile
                 {
                     isInSection = true;
                 }
-                else if (isInSection && lines[i].Contains(key))
+                else if (isInSection && lines[i].Trim().StartsWith("["))
+                {
+                    sectionEnd = i;
+                    break;
+                }
+                else if (isInSection && lines[i].Split('=')[0].Trim() == key)
                 {
                     lines[i] = key + "=" + value;
                     keyFound = true;
@@ -73,16 +83,16 @@ public class IniFile
                 }
             }
 
-            // When the header was never seen, a new section is added after a blank line. Otherwise
-            // the key line goes at the very end of the file.
+            // When the header was never seen, a new section is added after a blank line at the end of
+            // the file. Otherwise the key line goes at the end of its section.
             if (!keyFound)
             {
-                // Se a chave ou seção não foram encontradas, adiciona ao fim do arquivo
+                // Se a chave não foi encontrada, adiciona ao fim da seção; se a seção não foi, ao fim do arquivo
                 string newLine = key + "=" + value;
                 if (!isInSection) {
                     newLine = "\n[" + section + "]\n" + newLine;
                 }
-                lines = lines.Append(newLine).ToArray();
+                lines = lines.Take(sectionEnd).Append(newLine).Concat(lines.Skip(sectionEnd)).ToArray();
             }
 
             // Rewrites the whole file every time.

@@ -40,6 +40,17 @@ namespace LibForm.Tests
 			Assert.Equal("3", ini.Ler("A", "Chave"));
 			Assert.Equal("2", ini.Ler("B", "Chave"));
 			Assert.Equal("padrao", ini.Ler("B", "Outra", "padrao"));
+
+			// A later section's key is neither read nor overwritten through an earlier section.
+			ini.Escrever("B", "Cor", "azul");
+			Assert.Equal("padrao", ini.Ler("A", "Cor", "padrao"));
+			ini.Escrever("A", "Cor", "verde");
+			Assert.Equal(("verde", "azul"), (ini.Ler("A", "Cor"), ini.Ler("B", "Cor")));
+
+			// A key matches whole, and the value keeps its own '='.
+			ini.Escrever("C", "ChaveLonga", "x=y");
+			ini.Escrever("C", "Chave", "z");
+			Assert.Equal(("x=y", "z"), (ini.Ler("C", "ChaveLonga"), ini.Ler("C", "Chave")));
 		}
 	}
 }
