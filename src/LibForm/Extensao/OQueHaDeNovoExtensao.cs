@@ -19,9 +19,7 @@ namespace LibForm.Extensao
 
 			var iniJson = File.ReadAllText(caminhoIni);
 			var options = new JsonSerializerOptions() { PropertyNameCaseInsensitive = true };
-			var iniObjeto = JsonSerializer.Deserialize<OQueHaDeNovo>(iniJson, options); ;
-
-			return iniObjeto;
+			return JsonSerializer.Deserialize<OQueHaDeNovo>(iniJson, options);
 		}
 
 		public static void Salvar(this OQueHaDeNovo oQueHaDeNovo)
@@ -47,7 +45,7 @@ namespace LibForm.Extensao
 			var versaoQueDeveSerDefinida = new Versao(maiorVersao, menorVersao);
 
 			if (oQueHaDeNovo == null)
-				oQueHaDeNovo = new OQueHaDeNovo() { };
+				oQueHaDeNovo = new OQueHaDeNovo();
 
 			// Only a strictly newer version replaces the stored one and clears the seen flag.
 			// Equal or older versions leave both as they are.
