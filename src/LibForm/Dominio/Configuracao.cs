@@ -31,7 +31,7 @@ namespace LibForm.Dominio
         {
             // Only an exact "T" reads as true; any other stored text, including lowercase, reads
             // as false.
-            return Ler("Geral", "Visualizado", "F") == "T" ? true : false;
+            return Ler("Geral", "Visualizado", "F") == "T";
         }
 
         private void DefinirVisualizado(bool value)

@@ -11,7 +11,7 @@ namespace LibForm.Extensoes
 			int espacoDisponivel = botao.Left - (comboBox.Left + comboBox.Width + (margem * 2));
 			if (espacoDisponivel > 0)
 			{
-				textBox.Left = comboBox.Left + comboBox.Width + (margem * 1);
+				textBox.Left = comboBox.Left + comboBox.Width + margem;
 				textBox.Width = espacoDisponivel;
 			}
 		}
